@@ -61,7 +61,7 @@ namespace CalneRix
                 m_listViewItem.SubItems.AddRange(subItems);
                 listViewComponents.Items.Add(m_listViewItem);
 
-                if(fileHeader.fileType == (int)COMPONENT_TYPES.APPLICATION || fileHeader.fileType == (int)COMPONENT_TYPES.BOOTLOADER)
+                if(fileHeader.fileType == (int)COMPONENT_TYPES.CT_APPLICATION || fileHeader.fileType == (int)COMPONENT_TYPES.CT_BOOTLOADER)
                 {
                     //In case the file type is either bootloader or application, use the encrypted file size to skip it
                     br.BaseStream.Position += fileHeader.encrFileSize;

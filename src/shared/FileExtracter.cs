@@ -30,7 +30,8 @@ namespace Shared
             bool Status = false;
             try
             {
-                const uint code = (uint)0x41312349 + (uint)0x20402040;
+                uint code = (uint)0x41312349;
+                code += (uint)0x20402040; //not a constant, so the marker is not in the program's own code
 
                 uint Temp = 0;
 
