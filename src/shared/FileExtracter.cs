@@ -30,8 +30,8 @@ namespace Shared
             bool Status = false;
             try
             {
-                uint code = (uint)0x41312349;
-                code += (uint)0x20402040; //not a constant, so the marker is not in the program's own code
+                uint code = 0x41312349;
+                code += 0x20402040; //not a constant, so the marker is not in the program's own code
 
                 uint Temp = 0;
 
@@ -126,7 +126,6 @@ namespace Shared
 
                     FHeader = FirmwareFileHeader.readFirmwareHeader(br_update);
 
-                    Package = new byte[PackageSize];
                     br_update.BaseStream.Position = PackagePosition;
                     Package = br_update.ReadBytes((int)PackageSize);
                     br_update.Close();
