@@ -34,32 +34,32 @@ namespace CalneRix
             UInt16 num = fileHeader.numComponents;
 
             listViewComponents.Items.Clear();
-            ListViewItem m_listViewItem = new ListViewItem();
+            ListViewItem listViewItem;
             ListViewItem.ListViewSubItem[] subItems;
 
             for (int i = 0; i < num; i++)
             {
                 fileHeader = FirmwareFileHeader.readFirmwareHeader(br);
-                m_listViewItem = new ListViewItem(CComponentTypes.getComponentTypeName((COMPONENT_TYPES)fileHeader.fileType));
+                listViewItem = new ListViewItem(CComponentTypes.getComponentTypeName((COMPONENT_TYPES)fileHeader.fileType));
                 String name = Encoding.UTF8.GetString(fileHeader.filePath).TrimEnd('\0');
                 String name_sub = Path.GetFileName(name);
 
                 subItems = new ListViewItem.ListViewSubItem[]{
-                        new ListViewItem.ListViewSubItem(m_listViewItem, name_sub),
-                        new ListViewItem.ListViewSubItem(m_listViewItem, CFamily.getFamilyName((FAMILY_TYPES)fileHeader.familyType)),
-                        new ListViewItem.ListViewSubItem(m_listViewItem, CSubFamily.getSubFamilyName((FAMILY_TYPES)fileHeader.familyType, fileHeader.subFamilyType)),
-                        new ListViewItem.ListViewSubItem(m_listViewItem, fileHeader.mainVersion.ToString() + "." +
+                        new ListViewItem.ListViewSubItem(listViewItem, name_sub),
+                        new ListViewItem.ListViewSubItem(listViewItem, CFamily.getFamilyName((FAMILY_TYPES)fileHeader.familyType)),
+                        new ListViewItem.ListViewSubItem(listViewItem, CSubFamily.getSubFamilyName((FAMILY_TYPES)fileHeader.familyType, fileHeader.subFamilyType)),
+                        new ListViewItem.ListViewSubItem(listViewItem, fileHeader.mainVersion.ToString() + "." +
                                                     fileHeader.subVersion.ToString() + "." + 
                                                     fileHeader.buildVersion.ToString() + "." +
                                                     fileHeader.revisionVersion.ToString()),
-                        new ListViewItem.ListViewSubItem(m_listViewItem, fileHeader.buildType.ToString()),
-                        new ListViewItem.ListViewSubItem(m_listViewItem, Encoding.UTF8.GetString(fileHeader.description, 0, fileHeader.description.Length)),
-                        new ListViewItem.ListViewSubItem(m_listViewItem, fileHeader.origFileSize.ToString()),
-                        new ListViewItem.ListViewSubItem(m_listViewItem, "<defaultPath>" + "\\" + name),
+                        new ListViewItem.ListViewSubItem(listViewItem, fileHeader.buildType.ToString()),
+                        new ListViewItem.ListViewSubItem(listViewItem, Encoding.UTF8.GetString(fileHeader.description, 0, fileHeader.description.Length)),
+                        new ListViewItem.ListViewSubItem(listViewItem, fileHeader.origFileSize.ToString()),
+                        new ListViewItem.ListViewSubItem(listViewItem, "<defaultPath>" + "\\" + name),
             };
 
-                m_listViewItem.SubItems.AddRange(subItems);
-                listViewComponents.Items.Add(m_listViewItem);
+                listViewItem.SubItems.AddRange(subItems);
+                listViewComponents.Items.Add(listViewItem);
 
                 if(fileHeader.fileType == (int)COMPONENT_TYPES.CT_APPLICATION || fileHeader.fileType == (int)COMPONENT_TYPES.CT_BOOTLOADER)
                 {
