@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Xml.Linq;
 
 /* Enumerator for available updateable firmware types in instruments. */
@@ -93,7 +92,7 @@ namespace CalneRix
             var instruments = m_LorvenexDll.DLL_listAllInstruments().Element("Instruments");
             var list = new List<InstrumentInfo>();
             if (instruments != null)
-                foreach (var instrument in instruments.Elements().ToList())
+                foreach (var instrument in instruments.Elements())
                 {
                     var device = new InstrumentInfo();
                     device.Name = instrument.Attribute("Name") == null ? "" : instrument.Attribute("Name").Value;
